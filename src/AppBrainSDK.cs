@@ -2,7 +2,6 @@ using System;
 using Android.Runtime;
 using Android.Content;
 using Android.Views;
-using Android.Views.Animations;
 using Com.Appbrain;
 using Android.Widget;
 
@@ -144,6 +143,17 @@ namespace Com.Appbrain
 		/// </summary>
 		[global::Android.Runtime.Register ("get", "(Ljava/lang/String;Ljava/lang/String;)Ljava/lang/String;", "GetGet_Ljava_lang_String_Ljava_lang_String_Handler:Com.Appbrain.IRemoteSettingsInvoker, AppBrainBinding")]
 		string Get (string p0, string p1);
+	}
+
+	[global::Android.Runtime.Register ("com/appbrain/AdListAdapter", "", "Com.Appbrain.IAdListAdapterInvoker")]
+	public interface IAdListAdapter : global::Android.Widget.IListAdapter {
+	}
+
+	[global::Android.Runtime.Register ("com/appbrain/AdListAdapter$AdLayoutCreator", "", "Com.Appbrain.IAdListAdapterAdLayoutCreatorInvoker")]
+	public interface IAdListAdapterAdLayoutCreator : global::Android.Runtime.IJavaObject {
+
+		[global::Android.Runtime.Register ("createLayout", "()Landroid/view/View;", "GetCreateLayoutHandler:Com.Appbrain.IAdListAdapterAdLayoutCreatorInvoker, AppBrainBinding")]
+		global::Android.Views.View CreateLayout ();
 	}
 	
 }

@@ -421,6 +421,12 @@ namespace Com.Appbrain {
 		}
 
 		static Delegate cb_createLayout;
+		static Delegate GetCreateLayoutHandler ()
+		{
+			if (cb_createLayout == null)
+				cb_createLayout = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_CreateLayout);
+			return cb_createLayout;
+		}
 
 		/// <summary>
 		/// This is the entry point when Java calls createLayout on a managed implementation of the
