@@ -62,7 +62,7 @@ namespace Android.Runtime {
 			var w = New (Class ("standin/AdListAdapter"));
 			w ["context"] = a [0];
 			w ["adapter"] = a [1];
-			w ["creator"] = a [2] as JavaInstance;
+			w ["creator"] = a.ElementAtOrDefault (2) as JavaInstance;
 			w ["ints"] = a.Skip (2).OfType<int> ().ToArray ();
 			return w;
 		}
