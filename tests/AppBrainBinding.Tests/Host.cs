@@ -11,5 +11,13 @@ namespace AppBrainBinding.Tests {
 			var sdk = JNIEnv.FindClass ("standin/Sdk");
 			return Java.Lang.Object.GetObject<T> (JNIEnv.CallStaticObjectMethod (sdk, JNIEnv.GetStaticMethodID (sdk, getter, signature)), JniHandleOwnership.TransferLocalRef);
 		}
+
+		// The server's part: a value that the remote settings then hold.
+		public static void SetRemoteSetting (string key, string value)
+		{
+			var sdk = JNIEnv.FindClass ("standin/Sdk");
+			JNIEnv.CallStaticVoidMethod (sdk, JNIEnv.GetStaticMethodID (sdk, "setRemoteSetting", "(Ljava/lang/String;Ljava/lang/String;)V"),
+					new JValue (JNIEnv.NewString (key)), new JValue (JNIEnv.NewString (value)));
+		}
 	}
 }
