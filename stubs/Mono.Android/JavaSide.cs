@@ -28,8 +28,6 @@ namespace Android.Runtime {
 					String (self.Class.Name.Replace ('/', '.') + "{" + string.Join (", ", self.Fields.Select (f => f.Key + "=" + Describe (f.Value))) + "}"));
 			Define ("java/lang/Class");
 			Define ("java/lang/String").Method ("toString", "()Ljava/lang/String;", (self, a) => self);
-			foreach (var c in classes.Values)
-				c.Object.Class = classes ["java/lang/Class"];
 			Define ("java/lang/Enum").Method ("toString", "()Ljava/lang/String;", Get ("name"));
 
 			Interface ("java/util/Collection")
@@ -49,7 +47,7 @@ namespace Android.Runtime {
 		internal static JavaClass Enum (string name, params string[] constants)
 		{
 			var c = Define (name, "java/lang/Enum");
-			var values = constants.Select ((n, i) => {
+			var values = constants.Select (n => {
 				var e = New (c);
 				e ["name"] = String (n);
 				c.StaticField (n, "L" + name + ";", e);

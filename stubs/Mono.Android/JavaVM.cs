@@ -22,7 +22,7 @@ namespace Android.Runtime {
 	}
 
 	sealed class JavaField {
-		public string Name, Signature;
+		public string Signature;
 		public object Value;
 		public IntPtr Id;
 	}
@@ -48,7 +48,10 @@ namespace Android.Runtime {
 		public readonly List<JavaClass> Interfaces = new List<JavaClass> ();
 		public readonly Dictionary<string, JavaMethod> Methods = new Dictionary<string, JavaMethod> ();
 		public readonly Dictionary<string, JavaField> Fields = new Dictionary<string, JavaField> ();
-		public JavaInstance Object;
+		JavaInstance @object;
+
+		// The class as a Java object, as FindClass and GetObjectClass hand it out.
+		public JavaInstance Object => @object ??= new JavaInstance { Class = JavaVM.Class ("java/lang/Class"), Value = this };
 
 		public JavaClass Method (string name, string signature, JavaBody body)
 		{
@@ -66,7 +69,7 @@ namespace Android.Runtime {
 
 		public void StaticField (string name, string signature, object value)
 		{
-			var f = new JavaField { Name = name, Signature = signature, Value = value, Id = (IntPtr) Interlocked.Increment (ref JavaVM.nextId) };
+			var f = new JavaField { Signature = signature, Value = value, Id = (IntPtr) Interlocked.Increment (ref JavaVM.nextId) };
 			Fields [name] = JavaVM.fields [f.Id] = f;
 		}
 
@@ -100,7 +103,6 @@ namespace Android.Runtime {
 		{
 			var c = new JavaClass { Name = name, Super = super == null ? null : Class (super) };
 			c.Interfaces.AddRange (interfaces.Select (Class));
-			c.Object = new JavaInstance { Class = classes.GetValueOrDefault ("java/lang/Class"), Value = c };
 			classes [name] = c;
 			return c;
 		}
