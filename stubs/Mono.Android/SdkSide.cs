@@ -44,7 +44,7 @@ namespace Android.Runtime {
 		{
 			var click = New (Class ("standin/OfferWallClick"));
 			click ["context"] = a [0];
-			click ["listener"] = a.Length > 2 ? a [2] : null;
+			click ["listener"] = a.ElementAtOrDefault (2);
 			return click;
 		}
 
@@ -139,22 +139,25 @@ namespace Android.Runtime {
 					: self ["creator"] is JavaInstance c ? Call (c, "createLayout", "()Landroid/view/View;") : New ("android/view/View", self ["context"]));
 
 			Interface ("com/appbrain/AdService");
+			// Each body serves the forms with and without the options or the app's own listener.
+			JavaBody show = (self, a) => ShowInterstitial (a [0], a.ElementAtOrDefault (1));
+			JavaBody maybeShow = (self, a) => ShouldShowInterstitial (a [0]) && ShowInterstitial (a [0], a.ElementAtOrDefault (1));
+			JavaBody onView = (self, a) =>
+				Call ((JavaInstance) a [1], "setOnClickListener", "(Landroid/view/View$OnClickListener;)V", OfferWallClick (a));
+			JavaBody onMenuItem = (self, a) =>
+				Call ((JavaInstance) a [1], "setOnMenuItemClickListener", "(Landroid/view/MenuItem$OnMenuItemClickListener;)Landroid/view/MenuItem;", OfferWallClick (a));
 			var ads = Define ("standin/AdService", "java/lang/Object", "com/appbrain/AdService")
 				.Method ("getOfferWallButtonLabel", "(Landroid/content/Context;)Ljava/lang/String;", (self, a) => String ("More apps"))
 				.Method ("shouldShowInterstitial", "(Landroid/content/Context;)Z", (self, a) => ShouldShowInterstitial (a [0]))
-				.Method ("showInterstitial", "(Landroid/content/Context;)Z", (self, a) => ShowInterstitial (a [0], null))
-				.Method ("showInterstitial", "(Landroid/content/Context;Lcom/appbrain/AdOptions;)Z", (self, a) => ShowInterstitial (a [0], a [1]))
-				.Method ("maybeShowInterstitial", "(Landroid/content/Context;)Z", (self, a) => ShouldShowInterstitial (a [0]) && ShowInterstitial (a [0], null))
-				.Method ("maybeShowInterstitial", "(Landroid/content/Context;Lcom/appbrain/AdOptions;)Z", (self, a) => ShouldShowInterstitial (a [0]) && ShowInterstitial (a [0], a [1]))
+				.Method ("showInterstitial", "(Landroid/content/Context;)Z", show)
+				.Method ("showInterstitial", "(Landroid/content/Context;Lcom/appbrain/AdOptions;)Z", show)
+				.Method ("maybeShowInterstitial", "(Landroid/content/Context;)Z", maybeShow)
+				.Method ("maybeShowInterstitial", "(Landroid/content/Context;Lcom/appbrain/AdOptions;)Z", maybeShow)
 				.Method ("showOfferWall", "(Landroid/content/Context;)V", (self, a) => Open (a [0], "standin/OfferWall", null))
-				.Method ("setOfferWallClickListener", "(Landroid/content/Context;Landroid/view/View;)V", (self, a) =>
-					Call ((JavaInstance) a [1], "setOnClickListener", "(Landroid/view/View$OnClickListener;)V", OfferWallClick (a)))
-				.Method ("setOfferWallClickListener", "(Landroid/content/Context;Landroid/view/View;Landroid/view/View$OnClickListener;)V", (self, a) =>
-					Call ((JavaInstance) a [1], "setOnClickListener", "(Landroid/view/View$OnClickListener;)V", OfferWallClick (a)))
-				.Method ("setOfferWallMenuItemClickListener", "(Landroid/content/Context;Landroid/view/MenuItem;)V", (self, a) =>
-					Call ((JavaInstance) a [1], "setOnMenuItemClickListener", "(Landroid/view/MenuItem$OnMenuItemClickListener;)Landroid/view/MenuItem;", OfferWallClick (a)))
-				.Method ("setOfferWallMenuItemClickListener", "(Landroid/content/Context;Landroid/view/MenuItem;Landroid/view/MenuItem$OnMenuItemClickListener;)V", (self, a) =>
-					Call ((JavaInstance) a [1], "setOnMenuItemClickListener", "(Landroid/view/MenuItem$OnMenuItemClickListener;)Landroid/view/MenuItem;", OfferWallClick (a)))
+				.Method ("setOfferWallClickListener", "(Landroid/content/Context;Landroid/view/View;)V", onView)
+				.Method ("setOfferWallClickListener", "(Landroid/content/Context;Landroid/view/View;Landroid/view/View$OnClickListener;)V", onView)
+				.Method ("setOfferWallMenuItemClickListener", "(Landroid/content/Context;Landroid/view/MenuItem;)V", onMenuItem)
+				.Method ("setOfferWallMenuItemClickListener", "(Landroid/content/Context;Landroid/view/MenuItem;Landroid/view/MenuItem$OnMenuItemClickListener;)V", onMenuItem)
 				.Method ("setUserData", "(Lcom/appbrain/AppBrainUserData;)V", Keep ("userData"))
 				.Method ("tagForChildDirectedTreatment", "(Z)V", Keep ("childDirected"))
 				.Method ("wrapListAdapter", "(Landroid/content/Context;Landroid/widget/ListAdapter;)Lcom/appbrain/AdListAdapter;", WrapListAdapter)
