@@ -33,6 +33,7 @@ namespace Android.Runtime {
 		static object Dismiss (JavaInstance interstitial, bool clicked)
 		{
 			if (interstitial ["listener"] is JavaInstance l) {
+				interstitial ["listener"] = null;
 				if (clicked)
 					Call (l, "onClick", "()V");
 				Call (l, "onDismissed", "(Z)V", clicked);

@@ -48,6 +48,7 @@ namespace AppBrainBinding.Tests {
 			Assert.True (ads.ShouldShowInterstitial (context));
 			Assert.True (ads.ShowInterstitial (context, new AdOptions ().SetListener (listener)));
 			context.TapScreen ();
+			context.PressBack ();
 			Assert.True (ads.ShowInterstitial (context));
 			context.PressBack ();
 			Assert.Equal (new [] { "presented", "click", "dismissed True" }, listener.Heard);
