@@ -19,7 +19,7 @@ namespace Android.Content {
 			JNIEnv.FinishCreateInstance (Handle, "()V");
 		}
 
-		List<JavaInstance> Screens => ((JavaInstance) JavaVM.Deref (Handle) ["opened"]).Items;
+		List<JavaInstance> Screens => JavaVM.Screens (JavaVM.Deref (Handle));
 
 		// What the context was asked to open, oldest first, by screen name ("Interstitial", "OfferWall").
 		public string[] Opened => Screens.Select (s => s.Class.Name.Substring (s.Class.Name.LastIndexOf ('/') + 1)).ToArray ();

@@ -9,7 +9,7 @@ namespace Android.Runtime {
 
 	static partial class JavaVM {
 
-		static List<JavaInstance> Screens (object context) => ((JavaInstance) ((JavaInstance) context) ["opened"]).Items;
+		internal static List<JavaInstance> Screens (object context) => ((JavaInstance) ((JavaInstance) context) ["opened"]).Items;
 
 		static object Open (object context, string screen, object listener)
 		{
