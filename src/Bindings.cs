@@ -138,7 +138,7 @@ namespace Com.Appbrain {
 			global::Com.Appbrain.AppBrainUserData __this = global::Java.Lang.Object.GetObject<global::Com.Appbrain.AppBrainUserData> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Java collection is wrapped without taking ownership, because the caller still
 			// owns the handle.
-			global::System.Collections.ICollection p0 = (global::System.Collections.ICollection)JavaCollection.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.ICollection p0 = JavaCollection.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.AddKeywords (p0));
 			return __ret;
 		}

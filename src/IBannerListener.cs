@@ -120,7 +120,7 @@ namespace Com.Appbrain {
 				global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/appbrain/BannerListenerImplementor", "()V"),
 				JniHandleOwnership.TransferLocalRef)
 		{
-			global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 			this.sender = sender;
 		}
 
