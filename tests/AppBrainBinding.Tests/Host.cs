@@ -1,3 +1,4 @@
+using System;
 using Android.Runtime;
 
 // The stand-in's Java side is one process-wide VM, so the tests run one at a time.
@@ -5,17 +6,17 @@ using Android.Runtime;
 
 namespace AppBrainBinding.Tests {
 	static class Host {
+		static readonly IntPtr sdk = JNIEnv.FindClass ("standin/Sdk");
+
 		// A service of the SDK, reached as an app reaches any Java object.
 		public static T Service<T> (string getter, string signature) where T : class, IJavaObject
 		{
-			var sdk = JNIEnv.FindClass ("standin/Sdk");
 			return Java.Lang.Object.GetObject<T> (JNIEnv.CallStaticObjectMethod (sdk, JNIEnv.GetStaticMethodID (sdk, getter, signature)), JniHandleOwnership.TransferLocalRef);
 		}
 
 		// The server's part: a value that the remote settings then hold.
 		public static void SetRemoteSetting (string key, string value)
 		{
-			var sdk = JNIEnv.FindClass ("standin/Sdk");
 			JNIEnv.CallStaticVoidMethod (sdk, JNIEnv.GetStaticMethodID (sdk, "setRemoteSetting", "(Ljava/lang/String;Ljava/lang/String;)V"),
 					new JValue (JNIEnv.NewString (key)), new JValue (JNIEnv.NewString (value)));
 		}
